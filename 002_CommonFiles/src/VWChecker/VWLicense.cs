@@ -63,6 +63,12 @@ namespace VWChecker
         //Private License object
         private static VWLicense _thisLicense;
 
+        //Licence server: the environment variable LICENSE_SERVER, when set, takes the place of the address below
+        private static string LicenseServer
+        {
+            get { return Environment.GetEnvironmentVariable("LICENSE_SERVER") ?? "https://license.example"; }
+        }
+
         //Constructor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private VWLicense(string applicationName, string productName)
@@ -199,7 +205,7 @@ namespace VWChecker
                         {
                             string filename = License().AppliactionName + "-" + License().ProductName;
                             string deviceId = VMCommon.VMStringCipher.Decrypt(VMDeviceId.getDeviceId("DeviceId"), "MMH");
-                            string requestParam = "https://license.example/server.php?m=c&fName=" + filename + "&u=demo&lType=" + mType + "&uName=pg&license_Key=" + deviceId;
+                            string requestParam = LicenseServer + "/server.php?m=c&fName=" + filename + "&u=demo&lType=" + mType + "&uName=pg&license_Key=" + deviceId;
                             string webData = wc.DownloadString(requestParam);
 
                             if (webData.Equals("success", StringComparison.OrdinalIgnoreCase))
@@ -464,6 +470,8 @@ namespace VWChecker
 
                         store.WriteLicense(regKey, VMStringCipher.Encrypt(trialValue, "MMH"));
 
+                        _daysLeftCount = _daysLeft;
+
                         _licenseType = licenseType.Trial;
 
                         license = true;
@@ -599,7 +607,7 @@ namespace VWChecker
                 //Ask the server for the product key of the license key given by the user
                 string checkKeyVal = new System.Net.WebClient().DownloadString
 
-                ("https://license.example/server.php?m=q&productName=" +
+                (LicenseServer + "/server.php?m=q&productName=" +
                  compAppName + "&key=" + licenseKey + "&uName=pg&license_Key=" + decryptedDeviceId);
 
                 if (checkKeyVal.Contains("1qfr"))

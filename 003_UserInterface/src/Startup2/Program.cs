@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
+using CommonFiles;
 using UserInterface;
+using VWChecker;
 
 namespace Startup2
 {
@@ -15,7 +17,9 @@ namespace Startup2
             // Both settings must run before the first window is created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Help(false));
+            // Help reads the licence object through VWLicense.License(), so it is created first.
+            VWLicense.License(ProductInfocs.AppliactionName.CADConverter.ToString(), ProductInfocs.ProductName.DXF_Converter.ToString());
+            Application.Run(new UserInterface.Help(false));
         }
 
     }

@@ -52,7 +52,6 @@ namespace UserInterface
 
         public Help(bool switchToBatch = false)
         {
-            InitializeFormRuntime(this);
             InitializeComponent();
             // Refreshes the licence state first, because setUpAppDetails and the checks below read
             // LicenseType from it.
@@ -73,9 +72,9 @@ namespace UserInterface
             {
                 btn_ExtendLic.Visible = false;
             }
-            // Only evaluation licences show a day count: the prefix text followed by
+            // Only trial licences show a day count: the prefix text followed by
             // No_of_days_left.
-            if (VWLicense.License().LicenseType == VWLicense.licenseType.EvaluationPeriod)
+            if (VWLicense.License().LicenseType == VWLicense.licenseType.Trial)
             {
                 label_remainingDays.Text = GetResourceString(260) + VWLicense.License().No_of_days_left;
             }
@@ -109,19 +108,19 @@ namespace UserInterface
         }
 
         /// <summary>
-        /// Chooses the status message and whether activation is offered. Expired always hides
-        /// activation when IsLicense is true. Lite hides it only when switchToBatch is set. Any
+        /// Chooses the status message and whether activation is offered. Batch always hides
+        /// activation when IsLicense is true. Full hides it only when switchToBatch is set. Any
         /// other combination keeps the designer text and shows the activation box.
         /// </summary>
         private void setUpAppDetails(bool switchToBatch = false)
         {
             if (VWLicense.License().IsLicense())
             {
-                if (VWLicense.License().LicenseType == VWLicense.licenseType.EvaluationPeriod)
+                if (VWLicense.License().LicenseType == VWLicense.licenseType.Trial)
                 {
                     label_messages.Text = GetResourceString(670);
                 }
-                else if (VWLicense.License().LicenseType == VWLicense.licenseType.Lite)
+                else if (VWLicense.License().LicenseType == VWLicense.licenseType.Full)
                 {
                     label_messages.Text = GetResourceString(732);
                     if (switchToBatch)
@@ -129,17 +128,17 @@ namespace UserInterface
                         gb_Activation.Hide();
                     }
                 }
-                else if (VWLicense.License().LicenseType == VWLicense.licenseType.Expired)
+                else if (VWLicense.License().LicenseType == VWLicense.licenseType.Batch)
                 {
                     label_messages.Text = GetResourceString(786);
                     gb_Activation.Hide();
                 }
             }
-            else if (VWLicense.License().LicenseType == VWLicense.licenseType.EvaluationPeriod)
+            else if (VWLicense.License().LicenseType == VWLicense.licenseType.Trial)
             {
                 label_messages.Text = GetResourceString(852);
             }
-            else if (VWLicense.License().LicenseType == VWLicense.licenseType.Lite || VWLicense.License().LicenseType == VWLicense.licenseType.Expired)
+            else if (VWLicense.License().LicenseType == VWLicense.licenseType.Full || VWLicense.License().LicenseType == VWLicense.licenseType.Batch)
             {
                 label_messages.Text = GetResourceString(914);
             }

@@ -472,7 +472,7 @@ namespace UserInterface
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDefaultResource()
         {
-            return UserInterface.Properties.Resources.A4Tm3RdeIu();
+            return UserInterface.Properties.Resources.ResourceManager;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

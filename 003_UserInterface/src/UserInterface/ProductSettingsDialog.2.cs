@@ -12,7 +12,7 @@ namespace UserInterface
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnLevelTrackBarScrolled(object o, global::System.EventArgs s)
 		{
-			this.UpdatePreviewImage(this.MTrm13gaje.Value);
+			this.UpdatePreviewImage(this.previewTrackBar.Value);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
@@ -26,25 +26,25 @@ namespace UserInterface
 			case 1:
 			case 2:
 			case 3:
-				this.h5YbOkPfen.Image = Properties.Resources.Preview1;
+				this.previewPictureBox.Image = Properties.Resources.Preview1;
 				break;
 			case 4:
 			case 5:
 			case 6:
-				this.h5YbOkPfen.Image = Properties.Resources.Preview2;
+				this.previewPictureBox.Image = Properties.Resources.Preview2;
 				break;
 			case 9:
 			case 10:
 			case 12:
-				this.h5YbOkPfen.Image = Properties.Resources.Preview4;
+				this.previewPictureBox.Image = Properties.Resources.Preview4;
 				break;
 			case 13:
 			case 14:
 			case 15:
-				this.h5YbOkPfen.Image = Properties.Resources.Preview5;
+				this.previewPictureBox.Image = Properties.Resources.Preview5;
 				break;
 			default:
-				this.h5YbOkPfen.Image = Properties.Resources.Preview3;
+				this.previewPictureBox.Image = Properties.Resources.Preview3;
 				break;
 			}
 		}

@@ -171,10 +171,9 @@ namespace UserInterface
             ProductSettings.Default.UseProxy = proxyCheck.Checked;
             ProductSettings.Default.Backup = backupCheck.Checked;
             ProductSettings.Default.NameId = ParseOrOne(nameTextBox.Text);
-            // InitializeControls runs only after the save, so whatever it does sees the values
-            // just stored.
+            // LoadSettings runs only after the save, so the controls show the values just stored.
             ProductSettings.Default.Save();
-            InitializeControls();
+            LoadSettings(o, s);
         }
 
         /// <summary>
