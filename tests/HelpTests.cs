@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("Product")]
     public class HelpTests
     {
         [Fact]
@@ -76,6 +77,22 @@ namespace Tests
                 }
                 Assert.True(help.Visible);
                 Assert.Null(new LicenseStore().ReadValue(Licence.Name));
+            }
+            Licence.Reset();
+        }
+
+        [Fact]
+        public void LinksSwallowTheirFailures()
+        {
+            Licence.Reset();
+            using (UserInterface.Help help = new UserInterface.Help(false))
+            {
+                help.Show();
+                LinkLabelLinkClickedEventArgs click = new LinkLabelLinkClickedEventArgs(null);
+                Ui.Call(help, "link_VersionManual_LinkClicked", help, click);
+                Ui.Call(help, "link_BuyOnline_LinkClicked", help, click);
+                Ui.Call(help, "gotoSupport", help, click);
+                Assert.True(help.Visible);
             }
             Licence.Reset();
         }

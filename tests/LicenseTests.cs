@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("Product")]
     public class LicenseTests
     {
         [Fact]

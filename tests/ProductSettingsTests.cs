@@ -3,6 +3,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("Product")]
     public class ProductSettingsTests
     {
         [Fact]

@@ -5,6 +5,7 @@ using Settings = DXF_ProductSettings.ProductSettings;
 
 namespace Tests
 {
+    [Collection("Product")]
     public class SettingsDialogTests
     {
         /// <summary>Opens the dialog on the stored settings, as the Extend button does, but not modally.</summary>

@@ -126,9 +126,31 @@ namespace Tests
                 probe.Stop();
                 string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/license_server.py"));
                 server = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + port) { UseShellExecute = false });
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Kill();
                 Ui.Pump(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } });
                 Environment.SetEnvironmentVariable("LICENSE_SERVER", "http://127.0.0.1:" + port);
+            }
+        }
+
+        public static void StopStandInServer()
+        {
+            if (server != null)
+            {
+                server.Kill();
+                server.WaitForExit();
+                server = null;
+            }
+        }
+    }
+
+    /// <summary>Every test runs in this one collection, which stops the stand-in at its end.</summary>
+    [CollectionDefinition("Product")]
+    public sealed class ProductCollection : ICollectionFixture<ProductCollection.StandIn>
+    {
+        public sealed class StandIn : IDisposable
+        {
+            public void Dispose()
+            {
+                Licence.StopStandInServer();
             }
         }
     }

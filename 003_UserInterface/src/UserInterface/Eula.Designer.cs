@@ -41,7 +41,7 @@ namespace UserInterface
             this.BoxAgreement.ReadOnly = true;
             this.BoxAgreement.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.BoxAgreement.Size = new System.Drawing.Size(460, 280);
-            this.BoxAgreement.TabIndex = 0;
+            this.BoxAgreement.TabIndex = 1;
             this.BoxAgreement.Text = global::UserInterface.Properties.Resources.EulaText;
             // 
             // ButtonOk
@@ -49,7 +49,7 @@ namespace UserInterface
             this.ButtonOk.Location = new System.Drawing.Point(397, 300);
             this.ButtonOk.Name = "ButtonOk";
             this.ButtonOk.Size = new System.Drawing.Size(75, 23);
-            this.ButtonOk.TabIndex = 1;
+            this.ButtonOk.TabIndex = 0;
             this.ButtonOk.Text = "OK";
             this.ButtonOk.UseVisualStyleBackColor = true;
             this.ButtonOk.Click += new System.EventHandler(this.ButtonOk_Click);
