@@ -72,7 +72,7 @@ namespace UserInterface
             {
                 btn_ExtendLic.Visible = false;
             }
-            // Only trial licences show a day count: the prefix text followed by
+            // Only evaluation licences show a day count: the prefix text followed by
             // No_of_days_left.
             if (VWLicense.License().LicenseType == VWLicense.licenseType.Trial)
             {
