@@ -10,7 +10,7 @@ namespace Tests
         public void MeshQualityFollowsTheLevelBands()
         {
             CommonSettings settings = CommonSettings.getSettings;
-            int[] expected = { 2, 0, 0, 0, 1, 1, 1, 2, 2, 3, 3, 2, 3, 4, 4, 4, 2 };
+            int[] expected = { 2, 0, 0, 0, 1, 1, 1, 2, 2, 2, 3, 3, 3, 4, 4, 4, 2 };
             for (int level = 0; level <= 16; level++)
             {
                 settings.LevelOfDetail = level;

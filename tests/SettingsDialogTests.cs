@@ -75,7 +75,7 @@ namespace Tests
             using (ProductSettingsDialog dialog = Open())
             {
                 TrackBar level = Ui.Get<TrackBar>(dialog, "previewTrackBar");
-                int[] preview = { 1, 1, 1, 2, 2, 2, 3, 3, 4, 4, 3, 4, 5, 5, 5 };
+                int[] preview = { 1, 1, 1, 2, 2, 2, 3, 3, 3, 4, 4, 4, 5, 5, 5 };
                 for (int value = 1; value <= 15; value++)
                 {
                     level.Value = value;

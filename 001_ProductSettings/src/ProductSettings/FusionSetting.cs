@@ -4,9 +4,9 @@ namespace ProductSettings
     public class FusionSetting
     {
         /// <summary>
-        /// Maps the LevelOfDetail slider to a quality step from 0 to 4. Levels go in threes, except
-        /// that 11 joins 7 and 8 and 12 joins 9 and 10. For example, the default level 8 gives 2
-        /// and 12 gives 3.
+        /// Maps the LevelOfDetail slider to a quality step from 0 to 4. Levels go in threes, so a
+        /// higher level never gives a lower step. For example, the default level 8 gives 2 and 12
+        /// gives 3.
         /// </summary>
         public static int getMeshQuality() 
         {
@@ -22,10 +22,10 @@ namespace ProductSettings
                     return 1;
                 case 7:
                 case 8:
-                case 11:
-                    return 2;
                 case 9:
+                    return 2;
                 case 10:
+                case 11:
                 case 12:
                     return 3;
                 case 13:

@@ -181,7 +181,10 @@ namespace UserInterface
 
         private void LaunchEula(object sender, EventArgs e)
         {
-            new Eula().ShowDialog();
+            using (Eula eula = new Eula())
+            {
+                eula.ShowDialog();
+            }
         }
 
         private void LaunchActivationForm(object sender, EventArgs e)

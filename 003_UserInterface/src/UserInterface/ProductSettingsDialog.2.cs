@@ -19,8 +19,8 @@ namespace UserInterface
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void UpdatePreviewImage(int o)
 		{
-			// Levels 7, 8, 11 and anything outside 1..15 fall to the default Preview3, so 11 shows
-			// Preview3 while its neighbours 10 and 12 show Preview4.
+			// Levels go in threes, as the mesh quality does; 7, 8, 9 and anything outside 1..15 fall
+			// to the default Preview3.
 			switch (o)
 			{
 			case 1:
@@ -33,8 +33,8 @@ namespace UserInterface
 			case 6:
 				this.previewPictureBox.Image = Properties.Resources.Preview2;
 				break;
-			case 9:
 			case 10:
+			case 11:
 			case 12:
 				this.previewPictureBox.Image = Properties.Resources.Preview4;
 				break;

@@ -171,6 +171,9 @@ namespace UserInterface
             ProductSettings.Default.UseProxy = proxyCheck.Checked;
             ProductSettings.Default.Backup = backupCheck.Checked;
             ProductSettings.Default.NameId = ParseOrOne(nameTextBox.Text);
+            ProductSettings.Default.EnableLogging = loggingCheck.Checked;
+            ProductSettings.Default.VerboseLogging = verboseCheck.Checked;
+            ProductSettings.Default.Path = pathTextBox.Text;
             // LoadSettings runs only after the save, so the controls show the values just stored.
             ProductSettings.Default.Save();
             LoadSettings(o, s);
