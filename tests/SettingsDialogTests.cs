@@ -84,9 +84,9 @@ namespace Tests
                 TrackBar size = Ui.Get<TrackBar>(dialog, "sizeTrackBar");
                 size.Value = 1;
                 Assert.Equal(3, size.Value);
-                Assert.Equal("3", Ui.Get<Label>(dialog, "retryLabel").Text);
+                Assert.Equal("3", Ui.Get<Label>(dialog, "sizeValueLabel").Text);
                 size.Value = 7;
-                Assert.Equal("7", Ui.Get<Label>(dialog, "retryLabel").Text);
+                Assert.Equal("7", Ui.Get<Label>(dialog, "sizeValueLabel").Text);
             }
         }
 

@@ -8,7 +8,7 @@ namespace UserInterface
     {
         /// <summary>
         /// Creates, lays out and wires every control, through the helpers of
-        /// ProductSettingsDialog-kfRcB.cs. The constructor then hides and places the groups.
+        /// ProductSettingsDialog.Helpers.cs. The constructor then hides and places the groups.
         /// </summary>
         private void InitializeComponent()
         {
@@ -23,7 +23,7 @@ namespace UserInterface
             fontGroup = new GroupBox();
             fontLabel = new Label();
             sizeTrackBar = new TrackBar();
-            retryLabel = new Label();
+            sizeValueLabel = new Label();
             colorGroup = new GroupBox();
             colorLabel = new Label();
             lightThemeRadio = new RadioButton();
@@ -165,7 +165,7 @@ namespace UserInterface
             // fontGroup
             AddControl(GetControls(fontGroup), fontLabel);
             AddControl(GetControls(fontGroup), sizeTrackBar);
-            AddControl(GetControls(fontGroup), retryLabel);
+            AddControl(GetControls(fontGroup), sizeValueLabel);
             fontGroup.Location = new Point(6, 166);
             SetControlName(fontGroup, "fontGroup");
             SetSize(fontGroup, new Size(440, 80));
@@ -183,9 +183,9 @@ namespace UserInterface
             SetSize(sizeTrackBar, new Size(250, 45));
             SetTabIndex(sizeTrackBar, 0);
             AddValueChangedHandler(sizeTrackBar, new System.EventHandler(OnSizeTrackBarScrolled));
-            SetAutoSize(retryLabel, true);
-            retryLabel.Location = new Point(340, 30);
-            SetControlName(retryLabel, "retryLabel");
+            SetAutoSize(sizeValueLabel, true);
+            sizeValueLabel.Location = new Point(340, 30);
+            SetControlName(sizeValueLabel, "sizeValueLabel");
 
             // colorGroup
             AddControl(GetControls(colorGroup), colorLabel);
@@ -422,7 +422,7 @@ namespace UserInterface
             loggingCheck.Location = new Point(10, 20);
             SetControlName(loggingCheck, "loggingCheck");
             loggingCheck.Text = "Log";
-            AddCheckStateChangedHandler(loggingCheck, new System.EventHandler(OnValueCheckBoxChanged));
+            AddCheckStateChangedHandler(loggingCheck, new System.EventHandler(OnLoggingCheckChanged));
             SetAutoSize(pathLabel, true);
             pathLabel.Location = new Point(80, 22);
             SetControlName(pathLabel, "pathLabel");
@@ -575,7 +575,7 @@ namespace UserInterface
             SetFormName(this, "ProductSettingsDialog");
             StartPosition = FormStartPosition.CenterParent;
             Text = "Settings";
-            AddHelpButtonClickedHandler(this, new CancelEventHandler(OnDialogClosing));
+            AddHelpButtonClickedHandler(this, new CancelEventHandler(OnHelpButtonClicked));
             AddLoadHandler(this, new System.EventHandler(LoadSettings));
             ResumeControlLayout(mainTabControl, false);
             ResumeControlLayout(generalTab, false);

@@ -82,12 +82,12 @@ namespace UserInterface
 			{
 				text = "";
 			}
-			this.retryLabel.Text = global::System.String.Concat("", o.ToString(), "", text);
+			this.sizeValueLabel.Text = global::System.String.Concat("", o.ToString(), "", text);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnDialogClosing(object o, global::System.ComponentModel.CancelEventArgs s)
+		private void OnHelpButtonClicked(object o, global::System.ComponentModel.CancelEventArgs s)
 		{
 			try
 			{
@@ -168,7 +168,7 @@ namespace UserInterface
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnValueCheckBoxChanged(object o, global::System.EventArgs s)
+		private void OnLoggingCheckChanged(object o, global::System.EventArgs s)
 		{
 			this.pathTextBox.Enabled = this.loggingCheck.Checked;
 		}

@@ -78,7 +78,7 @@ namespace UserInterface
         private System.Windows.Forms.Label nameLabel;
         private System.Windows.Forms.Label timeoutLabel;
         private System.Windows.Forms.TrackBar sizeTrackBar;
-        private System.Windows.Forms.Label retryLabel;
+        private System.Windows.Forms.Label sizeValueLabel;
         private System.Windows.Forms.TrackBar previewTrackBar;
         private System.Windows.Forms.GroupBox retryGroup;
         private System.Windows.Forms.CheckBox verboseCheck;
