@@ -93,18 +93,18 @@ namespace CommonFiles
             return (string)GetResourceString(10418);
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal static object GetResourceString(int o)
+        internal static object GetResourceString(int id)
         {
             // Each call reads the table again; a lookup that fails here surfaces as an exception
             // from getstring.
-            return Resources2.StringTable.zP7twD3JEn(o);
+            return Resources2.StringTable.zP7twD3JEn(id);
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal static bool IsEqualString(object o, object s)
+        internal static bool IsEqualString(object first, object second)
         {
             // Uses string equality, not reference equality: two nulls are equal, and null never
             // equals a non-null string. The casts throw if either object is not a string.
-            return (string)o == (string)s;
+            return (string)first == (string)second;
         }
     }
 }

@@ -24,15 +24,15 @@ namespace VWChecker
             }
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal static object GetResourceString(int o)
+        internal static object GetResourceString(int id)
         {
-            return Resources2.StringTable.zP7twD3JEn(o);
+            return Resources2.StringTable.zP7twD3JEn(id);
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowConfirmDialog(object o, object s, MessageBoxButtons u)
+        internal static DialogResult ShowConfirmDialog(object text, object caption, MessageBoxButtons buttons)
         {
             // Both arguments must be strings or null, or the casts throw InvalidCastException.
-            return MessageBox.Show((string)o, (string)s, u);
+            return MessageBox.Show((string)text, (string)caption, buttons);
         }
     }
 }

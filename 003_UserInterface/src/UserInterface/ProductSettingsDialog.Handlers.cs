@@ -6,22 +6,22 @@ using System.Windows.Forms;
 
 namespace UserInterface
 {
-    public partial class ProductSettingsDialog : global::System.Windows.Forms.Form
+    public partial class ProductSettingsDialog : Form
     {
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnLevelTrackBarScrolled(object o, global::System.EventArgs s)
+		private void OnLevelTrackBarScrolled(object sender, EventArgs e)
 		{
 			this.UpdatePreviewImage(this.previewTrackBar.Value);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void UpdatePreviewImage(int o)
+		private void UpdatePreviewImage(int level)
 		{
 			// Levels go in threes, as the mesh quality does; 7, 8, 9 and anything outside 1..15 fall
 			// to the default Preview3.
-			switch (o)
+			switch (level)
 			{
 			case 1:
 			case 2:
@@ -51,30 +51,30 @@ namespace UserInterface
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnSizeTrackBarScrolled(object o, global::System.EventArgs s)
+		private void OnSizeTrackBarScrolled(object sender, EventArgs e)
 		{
 			this.UpdateSizeLabel(this.sizeTrackBar.Value);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void UpdateSizeLabel(int o)
+		private void UpdateSizeLabel(int size)
 		{
-			string text = null;
+			string text;
 			// The slider is clamped to a minimum of 3: a value of 1 or 2 is written back to the
 			// control and the label is built for 3. Writing Value here happens inside the scroll
 			// handler, so the control snaps back as the user drags.
-			if (o < 3)
+			if (size < 3)
 			{
 				this.sizeTrackBar.Value = 3;
-				o = 3;
+				size = 3;
 			}
 			// Three bands pick the note: exactly 3, then 4 to 6, then 7 and above.
-			if (o == 3)
+			if (size == 3)
 			{
 				text = "";
 			}
-			else if (o <= 6)
+			else if (size <= 6)
 			{
 				text = "";
 			}
@@ -82,12 +82,12 @@ namespace UserInterface
 			{
 				text = "";
 			}
-			this.sizeValueLabel.Text = global::System.String.Concat("", o.ToString(), "", text);
+			this.sizeValueLabel.Text = string.Concat("", size.ToString(), "", text);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnHelpButtonClicked(object o, global::System.ComponentModel.CancelEventArgs s)
+		private void OnHelpButtonClicked(object sender, CancelEventArgs e)
 		{
 			try
 			{
@@ -100,7 +100,7 @@ namespace UserInterface
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnLinkLabelClicked(object o, global::System.Windows.Forms.LinkLabelLinkClickedEventArgs s)
+		private void OnLinkLabelClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			try
 			{
@@ -113,10 +113,10 @@ namespace UserInterface
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnColorLabelClicked(object o, global::System.EventArgs s)
+		private void OnColorLabelClicked(object sender, EventArgs e)
 		{
-			global::System.Windows.Forms.ColorDialog colorDialog = new global::System.Windows.Forms.ColorDialog();
-			if (colorDialog.ShowDialog() == global::System.Windows.Forms.DialogResult.OK)
+			ColorDialog colorDialog = new ColorDialog();
+			if (colorDialog.ShowDialog() == DialogResult.OK)
 			{
 				this.colorLabel2.BackColor = colorDialog.Color;
 			}
@@ -124,7 +124,7 @@ namespace UserInterface
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnColorLabelChanged(object o, global::System.EventArgs s)
+		private void OnColorLabelChanged(object sender, EventArgs e)
 		{
 			// Matching the text colour to the background hides the label text, leaving only a
 			// colour swatch.
@@ -133,7 +133,7 @@ namespace UserInterface
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnModeCheckBoxChanged(object o, global::System.EventArgs s)
+		private void OnModeCheckBoxChanged(object sender, EventArgs e)
 		{
 			if (this.modeCheckBox.Checked)
 			{
@@ -149,36 +149,36 @@ namespace UserInterface
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnValueKeyPress(object o, global::System.Windows.Forms.KeyPressEventArgs s)
+		private void OnValueKeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Only control keys, digits and '.' pass, so Backspace still works. A minus sign or
 			// exponent can never be typed, though pasted text is not filtered here.
-			if (!char.IsControl(s.KeyChar) && !char.IsDigit(s.KeyChar) && s.KeyChar != '.')
+			if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')
 			{
-				s.Handled = true;
+				e.Handled = true;
 			}
 			// A second '.' is rejected once the box already holds one. The cast assumes the
 			// handler is attached only to TextBox controls; any other sender makes it null and
 			// throws.
-			if (s.KeyChar == '.' && (o as global::System.Windows.Forms.TextBox).Text.IndexOf('.') > -1)
+			if (e.KeyChar == '.' && (sender as TextBox).Text.IndexOf('.') > -1)
 			{
-				s.Handled = true;
+				e.Handled = true;
 			}
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnLoggingCheckChanged(object o, global::System.EventArgs s)
+		private void OnLoggingCheckChanged(object sender, EventArgs e)
 		{
 			this.pathTextBox.Enabled = this.loggingCheck.Checked;
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnExportClick(object o, global::System.EventArgs s)
+		private void OnExportClick(object sender, EventArgs e)
 		{
-			string text = null;
-			string text2 = "";
+			string destinationPath;
+			string sourcePath = "";
 			try
 			{
 				// The source path is resolved against the parent of the startup folder, or its
@@ -186,34 +186,34 @@ namespace UserInterface
 				// in the install tree.
 				if (Path.GetDirectoryName(Application.ExecutablePath).EndsWith(".pdf"))
 				{
-					text2 = Path.Combine(Directory.GetParent(Application.StartupPath).FullName, "");
+					sourcePath = Path.Combine(Directory.GetParent(Application.StartupPath).FullName, "");
 				}
 				else
 				{
-					text2 = Path.Combine(Directory.GetParent(Application.StartupPath).Parent.FullName, "");
+					sourcePath = Path.Combine(Directory.GetParent(Application.StartupPath).Parent.FullName, "");
 				}
-				text = global::System.String.Concat(global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.Desktop), "\\");
+				destinationPath = string.Concat(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "\\");
 				// Overwrite is true, so an existing file of the same name on the desktop is
 				// replaced.
-				File.Copy(text2, text, true);
-				MessageBox.Show(global::System.String.Concat("", text), "");
+				File.Copy(sourcePath, destinationPath, true);
+				MessageBox.Show(string.Concat("", destinationPath), "");
 			}
 			catch
 			{
 				MessageBox.Show(Path.GetDirectoryName(Application.ExecutablePath));
-				MessageBox.Show(global::System.String.Concat("", text2), "");
+				MessageBox.Show(string.Concat("", sourcePath), "");
 			}
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(
 			global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private double ParseOrOne(string o)
+		private double ParseOrOne(string text)
 		{
-			double num = 1.0;
+			double number;
 			// Any text that does not parse, including null or empty, yields 1.0 rather than 0.
-			if (double.TryParse(o, out num))
+			if (double.TryParse(text, out number))
 			{
-				return num;
+				return number;
 			}
 			return 1.0;
 		}

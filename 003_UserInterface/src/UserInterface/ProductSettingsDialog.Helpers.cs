@@ -24,18 +24,18 @@ namespace UserInterface
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetAssemblyLocation(object o)
+        internal static object GetAssemblyLocation(object assembly)
         {
-            return ((Assembly)o).Location;
+            return ((Assembly)assembly).Location;
         }
 
         /// <summary>
         /// Returns a DirectoryInfo rather than a string, or null when the path is a root.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetParentDirectory(object o)
+        internal static object GetParentDirectory(object path)
         {
-            return Directory.GetParent((string)o);
+            return Directory.GetParent((string)path);
         }
 
         /// <summary>
@@ -43,85 +43,85 @@ namespace UserInterface
         /// throws on non-string arguments.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ConcatObjects(object o, object s)
+        internal static object ConcatObjects(object first, object second)
         {
-            return string.Concat(o, s);
+            return string.Concat(first, second);
         }
 
         /// <summary>
         /// Returns null for a root path or a null input.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDirectoryOfPath(object o)
+        internal static object GetDirectoryOfPath(object path)
         {
-            return Path.GetDirectoryName((string)o);
+            return Path.GetDirectoryName((string)path);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSpecialFolderPath(Environment.SpecialFolder o)
+        internal static object GetSpecialFolderPath(Environment.SpecialFolder folder)
         {
-            return Environment.GetFolderPath(o);
+            return Environment.GetFolderPath(folder);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ConcatStrings(object o, object s)
+        internal static object ConcatStrings(object first, object second)
         {
-            return (string)o + (string)s;
+            return (string)first + (string)second;
         }
 
         /// <summary>
-        /// With t false, an existing destination file makes File.Copy throw IOException instead of
+        /// With overwrite false, an existing destination file makes File.Copy throw IOException instead of
         /// overwriting it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CopyFile(object o, object s, bool t)
+        internal static void CopyFile(object source, object destination, bool overwrite)
         {
-            File.Copy((string)o, (string)s, t);
+            File.Copy((string)source, (string)destination, overwrite);
         }
 
         /// <summary>
         /// Blocks until the user closes the box and returns the button that was pressed.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowMessageWithCaption(object o, object s)
+        internal static DialogResult ShowMessageWithCaption(object text, object caption)
         {
-            return MessageBox.Show((string)o, (string)s);
+            return MessageBox.Show((string)text, (string)caption);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowMessage(object o)
+        internal static DialogResult ShowMessage(object text)
         {
-            return MessageBox.Show((string)o);
+            return MessageBox.Show((string)text);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DisposeObject(object o)
+        internal static void DisposeObject(object disposable)
         {
-            ((IDisposable)o).Dispose();
+            ((IDisposable)disposable).Dispose();
         }
 
         /// <summary>
         /// A static method cannot use base, so it goes through the private instance method below.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DisposeForm(object o, bool s)
+        internal static void DisposeForm(object dialog, bool disposing)
         {
-            ((ProductSettingsDialog)o).DisposeFormBase(s);
+            ((ProductSettingsDialog)dialog).DisposeFormBase(disposing);
         }
 
         /// <summary>
         /// base.Dispose is a non-virtual call, so any Dispose override in this class is skipped and
         /// Form's own cleanup runs directly.
         /// </summary>
-        private void DisposeFormBase(bool s)
+        private void DisposeFormBase(bool disposing)
         {
-            base.Dispose(s);
+            base.Dispose(disposing);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Type GetTypeFromHandle(RuntimeTypeHandle o)
+        internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
         {
-            return Type.GetTypeFromHandle(o);
+            return Type.GetTypeFromHandle(handle);
         }
 
         /// <summary>
@@ -129,9 +129,9 @@ namespace UserInterface
         /// until the count returns to zero.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SuspendControlLayout(object o)
+        internal static void SuspendControlLayout(object control)
         {
-            ((Control)o).SuspendLayout();
+            ((Control)control).SuspendLayout();
         }
 
         /// <summary>
@@ -139,15 +139,15 @@ namespace UserInterface
         /// in any order. EndInit must always follow.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void BeginInitialize(object o)
+        internal static void BeginInitialize(object component)
         {
-            ((ISupportInitialize)o).BeginInit();
+            ((ISupportInitialize)component).BeginInit();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SuspendControl(object o)
+        internal static void SuspendControl(object control)
         {
-            ((Control)o).SuspendLayout();
+            ((Control)control).SuspendLayout();
         }
 
         /// <summary>
@@ -155,132 +155,132 @@ namespace UserInterface
         /// as their counterparts here.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTabAlignment(object o, TabAlignment s)
+        internal static void SetTabAlignment(object tabControl, TabAlignment value)
         {
-            ((TabControl)o).Alignment = s;
+            ((TabControl)tabControl).Alignment = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetControls(object o)
+        internal static object GetControls(object control)
         {
-            return ((Control)o).Controls;
+            return ((Control)control).Controls;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddControl(object o, object s)
+        internal static void AddControl(object controls, object control)
         {
-            ((Control.ControlCollection)o).Add((Control)s);
+            ((Control.ControlCollection)controls).Add((Control)control);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDock(object o, DockStyle s)
+        internal static void SetDock(object control, DockStyle value)
         {
-            ((Control)o).Dock = s;
+            ((Control)control).Dock = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFont(object o, object s)
+        internal static void SetFont(object control, object value)
         {
-            ((Control)o).Font = (Font)s;
+            ((Control)control).Font = (Font)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetHotTrack(object o, bool s)
+        internal static void SetHotTrack(object tabControl, bool value)
         {
-            ((TabControl)o).HotTrack = s;
+            ((TabControl)tabControl).HotTrack = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetImeMode(object o, ImeMode s)
+        internal static void SetImeMode(object control, ImeMode value)
         {
-            ((Control)o).ImeMode = s;
+            ((Control)control).ImeMode = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMultiline(object o, bool s)
+        internal static void SetMultiline(object tabControl, bool value)
         {
-            ((TabControl)o).Multiline = s;
+            ((TabControl)tabControl).Multiline = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object o, object s)
+        internal static void SetControlName(object control, object name)
         {
-            ((Control)o).Name = (string)s;
+            ((Control)control).Name = (string)name;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSelectedIndex(object o, int s)
+        internal static void SetSelectedIndex(object tabControl, int value)
         {
-            ((TabControl)o).SelectedIndex = s;
+            ((TabControl)tabControl).SelectedIndex = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSize(object o, Size s)
+        internal static void SetSize(object control, Size value)
         {
-            ((Control)o).Size = s;
+            ((Control)control).Size = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTabIndex(object o, int s)
+        internal static void SetTabIndex(object control, int value)
         {
-            ((Control)o).TabIndex = s;
+            ((Control)control).TabIndex = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPageLocation(object o, Point s)
+        internal static void SetPageLocation(object page, Point value)
         {
-            ((TabPage)o).Location = s;
+            ((TabPage)page).Location = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPadding(object o, Padding s)
+        internal static void SetPadding(object control, Padding value)
         {
-            ((Control)o).Padding = s;
+            ((Control)control).Padding = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPageTabIndex(object o, int s)
+        internal static void SetPageTabIndex(object page, int value)
         {
-            ((TabPage)o).TabIndex = s;
+            ((TabPage)page).TabIndex = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPageUseVisualStyleBackColor(object o, bool s)
+        internal static void SetPageUseVisualStyleBackColor(object page, bool value)
         {
-            ((TabPage)o).UseVisualStyleBackColor = s;
+            ((TabPage)page).UseVisualStyleBackColor = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetGroupBoxTabStop(object o, bool s)
+        internal static void SetGroupBoxTabStop(object groupBox, bool value)
         {
-            ((GroupBox)o).TabStop = s;
+            ((GroupBox)groupBox).TabStop = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAutoSize(object o, bool s)
+        internal static void SetAutoSize(object control, bool value)
         {
-            ((Control)o).AutoSize = s;
+            ((Control)control).AutoSize = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetRadioButtonTabStop(object o, bool s)
+        internal static void SetRadioButtonTabStop(object radioButton, bool value)
         {
-            ((RadioButton)o).TabStop = s;
+            ((RadioButton)radioButton).TabStop = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetButtonVisualStyleBackColor(object o, bool s)
+        internal static void SetButtonVisualStyleBackColor(object button, bool value)
         {
-            ((ButtonBase)o).UseVisualStyleBackColor = s;
+            ((ButtonBase)button).UseVisualStyleBackColor = value;
         }
 
         /// <summary>
         /// A negative increment throws ArgumentOutOfRangeException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetIncrement(object o, decimal s)
+        internal static void SetIncrement(object upDown, decimal value)
         {
-            ((NumericUpDown)o).Increment = s;
+            ((NumericUpDown)upDown).Increment = value;
         }
 
         /// <summary>
@@ -288,33 +288,33 @@ namespace UserInterface
         /// clamped into the new range.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNumericMaximum(object o, decimal s)
+        internal static void SetNumericMaximum(object upDown, decimal value)
         {
-            ((NumericUpDown)o).Maximum = s;
+            ((NumericUpDown)upDown).Maximum = value;
         }
 
         /// <summary>
         /// Replaces any tooltip text set earlier for that control.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetToolTipText(object o, object s, object t)
+        internal static void SetToolTipText(object toolTip, object control, object text)
         {
-            ((ToolTip)o).SetToolTip((Control)s, (string)t);
+            ((ToolTip)toolTip).SetToolTip((Control)control, (string)text);
         }
 
         /// <summary>
         /// A negative large change throws ArgumentOutOfRangeException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetLargeChange(object o, int s)
+        internal static void SetLargeChange(object trackBar, int value)
         {
-            ((TrackBar)o).LargeChange = s;
+            ((TrackBar)trackBar).LargeChange = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetRightToLeft(object o, RightToLeft s)
+        internal static void SetRightToLeft(object control, RightToLeft value)
         {
-            ((Control)o).RightToLeft = s;
+            ((Control)control).RightToLeft = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -330,9 +330,9 @@ namespace UserInterface
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetCursor(object o, object s)
+        internal static void SetCursor(object control, object value)
         {
-            ((Control)o).Cursor = (Cursor)s;
+            ((Control)control).Cursor = (Cursor)value;
         }
 
         /// <summary>
@@ -340,9 +340,9 @@ namespace UserInterface
         /// BeginInit/EndInit, set the minimum before the maximum.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTrackBarMinimum(object o, int s)
+        internal static void SetTrackBarMinimum(object trackBar, int value)
         {
-            ((TrackBar)o).Minimum = s;
+            ((TrackBar)trackBar).Minimum = value;
         }
 
         /// <summary>
@@ -350,42 +350,42 @@ namespace UserInterface
         /// twice. The same holds for every Add handler helper below.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddValueChangedHandler(object o, object s)
+        internal static void AddValueChangedHandler(object trackBar, object handler)
         {
-            ((TrackBar)o).ValueChanged += (EventHandler)s;
+            ((TrackBar)trackBar).ValueChanged += (EventHandler)handler;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTrackBarMaximum(object o, int s)
+        internal static void SetTrackBarMaximum(object trackBar, int value)
         {
-            ((TrackBar)o).Maximum = s;
+            ((TrackBar)trackBar).Maximum = value;
         }
 
         /// <summary>
         /// Returns null when no resource has that name.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetResourceObject(object o, object s)
+        internal static object GetResourceObject(object resourceManager, object name)
         {
-            return ((ResourceManager)o).GetObject((string)s);
+            return ((ResourceManager)resourceManager).GetObject((string)name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPictureSizeMode(object o, PictureBoxSizeMode s)
+        internal static void SetPictureSizeMode(object pictureBox, PictureBoxSizeMode value)
         {
-            ((PictureBox)o).SizeMode = s;
+            ((PictureBox)pictureBox).SizeMode = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPictureTabIndex(object o, int s)
+        internal static void SetPictureTabIndex(object pictureBox, int value)
         {
-            ((PictureBox)o).TabIndex = s;
+            ((PictureBox)pictureBox).TabIndex = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPictureTabStop(object o, bool s)
+        internal static void SetPictureTabStop(object pictureBox, bool value)
         {
-            ((PictureBox)o).TabStop = s;
+            ((PictureBox)pictureBox).TabStop = value;
         }
 
         /// <summary>
@@ -398,57 +398,57 @@ namespace UserInterface
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddCheckedChangedHandler(object o, object s)
+        internal static void AddCheckedChangedHandler(object checkBox, object handler)
         {
-            ((CheckBox)o).CheckedChanged += (EventHandler)s;
+            ((CheckBox)checkBox).CheckedChanged += (EventHandler)handler;
         }
 
         /// <summary>
         /// Throws InvalidOperationException when the named resource exists but is not a string.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetResourceString(object o, object s)
+        internal static object GetResourceString(object resourceManager, object name)
         {
-            return ((ResourceManager)o).GetString((string)s);
+            return ((ResourceManager)resourceManager).GetString((string)name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddClickHandler(object o, object s)
+        internal static void AddClickHandler(object control, object handler)
         {
-            ((Control)o).Click += (EventHandler)s;
+            ((Control)control).Click += (EventHandler)handler;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDropDownStyle(object o, ComboBoxStyle s)
+        internal static void SetDropDownStyle(object comboBox, ComboBoxStyle value)
         {
-            ((ComboBox)o).DropDownStyle = s;
+            ((ComboBox)comboBox).DropDownStyle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFormattingEnabled(object o, bool s)
+        internal static void SetFormattingEnabled(object listControl, bool value)
         {
-            ((ListControl)o).FormattingEnabled = s;
+            ((ListControl)listControl).FormattingEnabled = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetComboItems(object o)
+        internal static object GetComboItems(object comboBox)
         {
-            return ((ComboBox)o).Items;
+            return ((ComboBox)comboBox).Items;
         }
 
         /// <summary>
         /// Array covariance lets a string array pass the object[] cast.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddComboItems(object o, object s)
+        internal static void AddComboItems(object items, object newItems)
         {
-            ((ComboBox.ObjectCollection)o).AddRange((object[])s);
+            ((ComboBox.ObjectCollection)items).AddRange((object[])newItems);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddCheckStateChangedHandler(object o, object s)
+        internal static void AddCheckStateChangedHandler(object checkBox, object handler)
         {
-            ((CheckBox)o).CheckStateChanged += (EventHandler)s;
+            ((CheckBox)checkBox).CheckStateChanged += (EventHandler)handler;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -458,15 +458,15 @@ namespace UserInterface
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetLabelBorderStyle(object o, BorderStyle s)
+        internal static void SetLabelBorderStyle(object label, BorderStyle value)
         {
-            ((Label)o).BorderStyle = s;
+            ((Label)label).BorderStyle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddBackColorChangedHandler(object o, object s)
+        internal static void AddBackColorChangedHandler(object control, object handler)
         {
-            ((Control)o).BackColorChanged += (EventHandler)s;
+            ((Control)control).BackColorChanged += (EventHandler)handler;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -476,9 +476,9 @@ namespace UserInterface
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetButtonImage(object o, object s)
+        internal static void SetButtonImage(object button, object value)
         {
-            ((ButtonBase)o).Image = (Image)s;
+            ((ButtonBase)button).Image = (Image)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -492,87 +492,87 @@ namespace UserInterface
         /// closes it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetButtonDialogResult(object o, DialogResult s)
+        internal static void SetButtonDialogResult(object button, DialogResult value)
         {
-            ((Button)o).DialogResult = s;
+            ((Button)button).DialogResult = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetLinkLabelTabStop(object o, bool s)
+        internal static void SetLinkLabelTabStop(object linkLabel, bool value)
         {
-            ((LinkLabel)o).TabStop = s;
+            ((LinkLabel)linkLabel).TabStop = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddLinkClickedHandler(object o, object s)
+        internal static void AddLinkClickedHandler(object linkLabel, object handler)
         {
-            ((LinkLabel)o).LinkClicked += (LinkLabelLinkClickedEventHandler)s;
+            ((LinkLabel)linkLabel).LinkClicked += (LinkLabelLinkClickedEventHandler)handler;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAutoScaleMode(object o, AutoScaleMode s)
+        internal static void SetAutoScaleMode(object container, AutoScaleMode value)
         {
-            ((ContainerControl)o).AutoScaleMode = s;
+            ((ContainerControl)container).AutoScaleMode = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetClientSize(object o, Size s)
+        internal static void SetClientSize(object form, Size value)
         {
-            ((Form)o).ClientSize = s;
+            ((Form)form).ClientSize = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetFormControls(object o)
+        internal static object GetFormControls(object control)
         {
-            return ((Control)o).Controls;
+            return ((Control)control).Controls;
         }
 
         /// <summary>
         /// The caption help button appears only when MaximizeBox and MinimizeBox are both false.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetHelpButton(object o, bool s)
+        internal static void SetHelpButton(object form, bool value)
         {
-            ((Form)o).HelpButton = s;
+            ((Form)form).HelpButton = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetIcon(object o, object s)
+        internal static void SetIcon(object form, object value)
         {
-            ((Form)o).Icon = (Icon)s;
+            ((Form)form).Icon = (Icon)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMaximizeBox(object o, bool s)
+        internal static void SetMaximizeBox(object form, bool value)
         {
-            ((Form)o).MaximizeBox = s;
+            ((Form)form).MaximizeBox = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMinimizeBox(object o, bool s)
+        internal static void SetMinimizeBox(object form, bool value)
         {
-            ((Form)o).MinimizeBox = s;
+            ((Form)form).MinimizeBox = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFormName(object o, object s)
+        internal static void SetFormName(object control, object name)
         {
-            ((Control)o).Name = (string)s;
+            ((Control)control).Name = (string)name;
         }
 
         /// <summary>
         /// A handler can set Cancel to true to stop the help cursor mode from starting.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddHelpButtonClickedHandler(object o, object s)
+        internal static void AddHelpButtonClickedHandler(object form, object handler)
         {
-            ((Form)o).HelpButtonClicked += (CancelEventHandler)s;
+            ((Form)form).HelpButtonClicked += (CancelEventHandler)handler;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddLoadHandler(object o, object s)
+        internal static void AddLoadHandler(object form, object handler)
         {
-            ((Form)o).Load += (EventHandler)s;
+            ((Form)form).Load += (EventHandler)handler;
         }
 
         /// <summary>
@@ -580,33 +580,33 @@ namespace UserInterface
         /// called together in that order.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResumeControlLayout(object o, bool s)
+        internal static void ResumeControlLayout(object control, bool performLayout)
         {
-            ((Control)o).ResumeLayout(s);
+            ((Control)control).ResumeLayout(performLayout);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void PerformControlLayout(object o)
+        internal static void PerformControlLayout(object control)
         {
-            ((Control)o).PerformLayout();
+            ((Control)control).PerformLayout();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void EndInitialize(object o)
+        internal static void EndInitialize(object component)
         {
-            ((ISupportInitialize)o).EndInit();
+            ((ISupportInitialize)component).EndInit();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResumeFormLayout(object o, bool s)
+        internal static void ResumeFormLayout(object control, bool performLayout)
         {
-            ((Control)o).ResumeLayout(s);
+            ((Control)control).ResumeLayout(performLayout);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void PerformFormLayout(object o)
+        internal static void PerformFormLayout(object control)
         {
-            ((Control)o).PerformLayout();
+            ((Control)control).PerformLayout();
         }
     }
 }

@@ -150,7 +150,7 @@ namespace UserInterface
         /// Copies every control into the shared settings and then saves once. Save comes after all
         /// assignments, so a single call persists the whole set.
         /// </summary>
-        private void ApplySettings(object o, EventArgs s)
+        private void ApplySettings(object sender, EventArgs e)
         {
             ProductSettings.Default.SizeLevel = sizeTrackBar.Value;
             ProductSettings.Default.DarkTheme = darkThemeRadio.Checked;
@@ -176,7 +176,7 @@ namespace UserInterface
             ProductSettings.Default.Path = pathTextBox.Text;
             // LoadSettings runs only after the save, so the controls show the values just stored.
             ProductSettings.Default.Save();
-            LoadSettings(o, s);
+            LoadSettings(sender, e);
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace UserInterface
         /// ArgumentOutOfRangeException when a stored level is outside the bar's Minimum to Maximum
         /// range.
         /// </summary>
-        private void LoadSettings(object o, EventArgs s)
+        private void LoadSettings(object sender, EventArgs e)
         {
             darkThemeRadio.Checked = ProductSettings.Default.DarkTheme;
             // Sets the light radio to the opposite of the dark one, so exactly one theme button is
@@ -222,7 +222,7 @@ namespace UserInterface
         /// Closes without saving, so edits not applied through ApplySettings are not written to the
         /// stored settings.
         /// </summary>
-        private void CloseDialog(object o, EventArgs s)
+        private void CloseDialog(object sender, EventArgs e)
         {
             Close();
         }
@@ -231,7 +231,7 @@ namespace UserInterface
         /// Changes only the controls and never calls Save. The defaults are stored only if
         /// ApplySettings runs afterwards.
         /// </summary>
-        private void ResetToDefaults(object o, EventArgs s)
+        private void ResetToDefaults(object sender, EventArgs e)
         {
             darkThemeRadio.Checked = true;
             // These track bar and spinner defaults (4, 25, 8) must lie within each control's
