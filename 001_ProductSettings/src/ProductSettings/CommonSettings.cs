@@ -191,7 +191,7 @@ namespace ProductSettings
         /// <summary>
         /// Uses resource index 212, the same entry whose case in getUnit returns a factor of 1.
         /// </summary>
-        private string unit = (string)(GetResourceString(212));
+        private string unit = (string)GetResourceString(212);
         private bool sectionBox;
         private int detailing;
         private bool steadyConversionFlow;
@@ -201,14 +201,14 @@ namespace ProductSettings
         /// 8 falls in the group that getMeshQuality turns into step 2.
         /// </summary>
         private int levelOfDetail = 8;
-        private string pdfLightType = (string)(GetResourceString(240));
-        private string pdfRenderType = (string)(GetResourceString(282));
+        private string pdfLightType = (string)GetResourceString(240);
+        private string pdfRenderType = (string)GetResourceString(282);
         private bool include2dViews = true;
         /// <summary>
         /// The three-argument FromArgb sets alpha to 255, so this is opaque white.
         /// </summary>
-        private System.Drawing.Color pdfBgColor = System.Drawing.Color.FromArgb(255, 255, 255);
-        private string pdf2DViewQuality = (string)(GetResourceString(296));
+        private Color pdfBgColor = Color.FromArgb(255, 255, 255);
+        private string pdf2DViewQuality = (string)GetResourceString(296);
         private bool propertyToPdf = true;
         private bool separateObjs;
         private double separateObjChunkSize = 10;
