@@ -14,22 +14,22 @@ namespace Examples
         [STAThread]
         private static int Main(string[] args)
         {
-            string job = args.Length > 0 ? args[0] : "";
-            if (job == "settings" && args.Length > 1)
+            string command = args.Length > 0 ? args[0] : "";
+            if (command == "settings" && args.Length > 1)
             {
                 CommonSettings.getSettings.LevelOfDetail = int.Parse(args[1]);
                 Console.WriteLine("mesh quality: " + FusionSetting.getMeshQuality());
                 Console.WriteLine("unit factor: " + FusionSetting.getUnit());
                 return 0;
             }
-            if (job == "confirm")
+            if (command == "confirm")
             {
                 int value = 0;
                 ManagedClass.ShowValue(ref value);
                 Console.WriteLine(value);
                 return 0;
             }
-            if (job == "saved")
+            if (command == "saved")
             {
                 new UserInterface.PartialFileSaved().ShowDialog();
                 return 0;
